@@ -4,15 +4,11 @@ using System.Management;
 using System.Security.Cryptography;
 
 using uTube_Grab_Manager.Serializer;
-using uTube_Grab_Manager.DownloaderClasses;
 using uTube_Grab_Manager.LicenseActivator;
-using uTube_Grab_Manager.CommonClasses;
 using uTube_Grab_Manager.WorkingClasses;
-using uTube_Grab_Manager.Forms;
 
 using uTube_Grab_Manager;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Metro;
 using DevComponents.DotNetBar;
 namespace uTube_Grab_Manager
 {

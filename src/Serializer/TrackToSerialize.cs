@@ -8,8 +8,8 @@ namespace uTube_Grab_Manager.Serializer
     [Serializable]
     public class TrackToSerialize : ISerializable
     {
-        List<uTube_Grab_Manager.TrackInfo> tracks = null;
-        public List<uTube_Grab_Manager.TrackInfo> Tracks
+        List<TrackInfo> tracks = null;
+        public List<TrackInfo> Tracks
         {
             set { tracks = value; }
             get { return tracks; }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using uTube_Grab_Manager.YouTubeItems;
 using uTube_Grab_Manager.WorkingClasses;
 using uTube_Grab_Manager.Serializer;
 

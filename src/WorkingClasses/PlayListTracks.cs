@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing.Imaging;
 using uTube_Grab_Manager.Serializer;
 using System.Windows.Forms;
-using uTube_Grab_Manager.YouTubeItems;
 
 
 namespace uTube_Grab_Manager.WorkingClasses
