@@ -1383,10 +1383,11 @@ namespace uTube_Grab_Manager
 			StringBuilder sb = new StringBuilder();
 			string _catString = "";
 			// Starts at index 1 so the "All" entry never goes into the category string. Every
-			// later item is appended.
+			// later item that is checked is appended.
 			for (int a = 1; a < lvwCategories.Items.Count; a++)
 			{
-				sb.Append(lvwCategories.Items[a].Text + "%2C");
+				if (lvwCategories.Items[a].Checked)
+					sb.Append(lvwCategories.Items[a].Text + "%2C");
 			}
 
 			// Drops the trailing "%2C" (three characters), the URL-encoded comma. For example,

@@ -12,6 +12,8 @@ namespace uTube_Grab_Manager.WorkingClasses
             o = Serializer.Serializer.DeSerializeAutoCompleteInfoObject("AutoCompleteInfo.txt");
             if (o != null)
             {
+                // Add and SaveObject write this list, so it starts from the saved history.
+                _autoCompleteInfo = o.Titles;
                 return o.Titles;
             }
             return null;

@@ -60,6 +60,8 @@ namespace uTube_Grab_Manager.WorkingClasses
                         // are not fetched.
                         doc.XmlResolver = null;
                         doc.Load(_sr);
+                        // Closing frees the connection; left open, a later search waits for one.
+                        _sr.Close();
 
                         XmlNode root = doc.DocumentElement;
 
