@@ -1998,9 +1998,14 @@ namespace uTube_Grab_Manager
 
 					// Delete from Playlists
 					List<PlayListInfo> _info1 = PlayList.GetPlayLists();
-					foreach (PlayListInfo info1 in _info1)
+					if (_info1 != null)
 					{
-						PlayListTracks.Delete(_info._title, info1._title);
+						foreach (PlayListInfo info1 in _info1)
+						{
+							// Delete works on the loaded playlist, so each one is loaded first.
+							PlayListTracks.InitPlayListTracks(info1._title);
+							PlayListTracks.Delete(_info._title, info1._title);
+						}
 					}
 
 					File.Delete(_info._location);
@@ -2199,6 +2204,10 @@ namespace uTube_Grab_Manager
 
 		private void btnRemoveFromPlayList_Click(object sender, EventArgs e)
 		{
+			// The menu offers this for one selected track in the playlist selected in the tree,
+			// which is the playlist PlayListTracks has loaded.
+			PlayListTracks.Delete(lvwTracks.SelectedItems[0].Text, ucLibrary1.tvLibrary.SelectedNode.Text);
+			lvwTracks.Items.Remove(lvwTracks.SelectedItems[0]);
 		}
 
 		private void button1_Click(object sender, EventArgs e)

@@ -67,6 +67,7 @@ namespace uTube_Grab_Manager.UserControls
             this.btnDeleteplayList,
             this.btnPaste});
             this.btnCmFolders.Text = "buttonItem1";
+            this.btnCmFolders.PopupShowing += new System.EventHandler(this.btnCmFolders_PopupShowing);
             // 
             // btnRenameFolder
             // 

@@ -157,7 +157,8 @@ namespace uTube_Grab_Manager.UserControls
         private void tvLibrary_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             // When PlayList.Add returns false the name is taken, so the message is shown and the
-            // node is removed.
+            // node is removed. A rename moves the tracks to the new name and drops the old one;
+            // e.Node.Text still holds the old name here.
             if (_mode == "R")
             {
 
@@ -165,6 +166,12 @@ namespace uTube_Grab_Manager.UserControls
                 {
                     MessageBox.Show("PlayList alreay exists!");
                     tvLibrary.Nodes.Remove(e.Node);
+                }
+                else
+                {
+                    PlayListTracks.InitPlayListTracks(e.Node.Text);
+                    PlayListTracks.SaveObject(e.Label);
+                    PlayList.Delete(e.Node.Text);
                 }
             }
             else if (_mode == "N")

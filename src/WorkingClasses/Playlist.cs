@@ -17,12 +17,13 @@ namespace uTube_Grab_Manager.WorkingClasses
 
             if (_playListObject != null)
             {
+                // Add, Delete and the duplicate check work on _myPlayLists, so it follows the file.
+                _myPlayLists = _playListObject.Playlists;
                 return _playListObject.Playlists;
             }
             else
             {
-                // Callers get null when nothing could be deserialized; this method never fills
-                // _myPlayLists.
+                // Callers get null when nothing could be deserialized, and _myPlayLists is kept.
                 return null;
             }
         }
