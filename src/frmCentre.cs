@@ -1697,7 +1697,7 @@ namespace uTube_Grab_Manager
 			try
 			{
 				Process proc = new Process();
-				proc.StartInfo.Arguments = " -i \""+ StripQuotes(_titleIn) + "\" \"" + StripQuotes(_titleOut.Replace(".aac",".cdg")) + "\"";
+				proc.StartInfo.Arguments = " -i \""+ StripQuotes(_titleIn) + "\" \"" + StripQuotes(_titleOut) + "\"";
 				proc.StartInfo.CreateNoWindow = true;
 				proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 				proc.StartInfo.FileName = Application.StartupPath + "\\convertor.exe";
