@@ -1878,8 +1878,10 @@ namespace uTube_Grab_Manager
 		private void lvwTracks_AfterLabelEdit(object sender, LabelEditEventArgs e)
 		{
 			// The item text still holds the old name here, because AfterLabelEdit fires before the
-			// new label is applied. The playlist is the one selected in the library tree.
-			PlayListTracks.RenameTrack(lvwTracks.SelectedItems[0].Text, e.Label, ucLibrary1.tvLibrary.SelectedNode.Text);
+			// new label is applied. The playlist is the one selected in the library tree. e.Label
+			// is null when the name is left as it was or the edit is cancelled.
+			if (e.Label != null)
+				PlayListTracks.RenameTrack(lvwTracks.SelectedItems[0].Text, e.Label, ucLibrary1.tvLibrary.SelectedNode.Text);
 			// Turned off again so label editing can only be started from the Rename menu.
 			lvwTracks.LabelEdit = false;
 		}

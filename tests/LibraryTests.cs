@@ -146,6 +146,8 @@ namespace uTube_Grab_Manager.Tests
 
             Rename("Road Trips", "Drives");
             Click(Library, "btnRefresh_Click");
+            Rename("Drives", "Drives");
+            Click(Library, "btnRefresh_Click");
             Assert.Equal(new[] { "Drives" }, Children("My PlayLists"));
             ClickNode("My PlayLists", "Drives");
             Assert.Equal(new[] { "Penalty Kick Highlights" }, Listed());
@@ -195,6 +197,7 @@ namespace uTube_Grab_Manager.Tests
 
             ClickNode("My PlayLists", "Mix");
             Select("Cat Meets Cucumber");
+            Call(_form, "lvwTracks_AfterLabelEdit", TrackList, new LabelEditEventArgs(0));
             Call(_form, "lvwTracks_AfterLabelEdit", TrackList, new LabelEditEventArgs(0, "Cucumber Surprise"));
             Assert.Equal(new[] { "Cucumber Surprise", "Penalty Kick Highlights" }, PlayListTitles("Mix"));
 

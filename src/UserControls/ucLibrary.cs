@@ -162,7 +162,11 @@ namespace uTube_Grab_Manager.UserControls
             if (_mode == "R")
             {
 
-                if (!PlayList.Add(e.Label))
+                if (e.Label == null)
+                {
+                    // The name was left as it was, or the edit was cancelled: nothing to rename.
+                }
+                else if (!PlayList.Add(e.Label))
                 {
                     MessageBox.Show("PlayList alreay exists!");
                     tvLibrary.Nodes.Remove(e.Node);
