@@ -22,7 +22,7 @@ media/ID.flv and media/ID.jpg were made with Debian's ffmpeg 5.1, from each cata
 """
 import argparse, hashlib, hmac, html, json, os, re, secrets, sys
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
-from urllib.parse import parse_qs, unquote, urlsplit
+from urllib.parse import parse_qs, urlsplit
 from xml.sax.saxutils import escape, quoteattr
 
 HERE = os.path.dirname(os.path.abspath(__file__))
@@ -30,9 +30,7 @@ MEDIA = os.path.join(HERE, "media")
 with open(os.path.join(HERE, "catalogue.json"), encoding="utf-8") as f:
     CATALOGUE = json.load(f)
 BY_ID = {v["id"]: v for v in CATALOGUE}
-CATEGORIES = {v["category"] for v in CATALOGUE}
 SECRET = secrets.token_bytes(16)  # new at every start, so tokens do not outlive the server
-FEED_KEYS = {"vq", "q", "orderby", "start-index", "max-results", "category", "alt", "v", "format"}
 SORTS = {"published": lambda v: v["published"], "rating": lambda v: v["rating"],
          "viewCount": lambda v: v["viewCount"]}
 
@@ -48,22 +46,17 @@ def intarg(q, key, default):
         return default
 
 
-def wanted_categories(query, q):
-    """category=A%2CB gives {A, B}; no category parameter gives None (all categories).
-    Names appended bare, as the program's search form builds them
-    ("&Cars & Vehicles%2CComedy"), are recognised too when they are known names."""
-    if "category" in q:
-        raw = q["category"][0]
-        return {n.strip() for n in raw.split(",")} if raw.strip() else None
-    raw = unquote("&".join(p for p in query.split("&") if p.split("=")[0] not in FEED_KEYS))
-    return ({n.strip() for n in raw.split(",")} & CATEGORIES) or None
+def wanted_categories(q):
+    """category=A%2CB gives {A, B}; no category parameter gives None (all categories)."""
+    raw = q.get("category", [""])[0]
+    return {n.strip() for n in raw.split(",")} if raw.strip() else None
 
 
 def feed(query):
     q = parse_qs(query, keep_blank_values=True)
     vq = q.get("vq", q.get("q", [""]))[0]
     words = vq.lower().split()
-    cats = wanted_categories(query, q)
+    cats = wanted_categories(q)
     hits = []
     for v in CATALOGUE:
         text = (v["title"] + " " + v["description"]).lower()
