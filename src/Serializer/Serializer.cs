@@ -19,11 +19,7 @@ namespace uTube_Grab_Manager.Serializer
         /// </summary>
         public void SerializeObject(string fileName, object objectToSerialize)
         {
-            string _dir = Path.GetDirectoryName(Path.GetFullPath(fileName));
-            if (!Directory.Exists(_dir))
-            {
-                Directory.CreateDirectory(_dir);
-            }
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(fileName)));
             using (Stream stream = File.Open(fileName, FileMode.Create))
             {
                 new BinaryFormatter().Serialize(stream, objectToSerialize);
