@@ -93,8 +93,7 @@ namespace uTube_Grab_Manager.Tests
         {
             Tracks.Add("Cat Meets Cucumber", "3", "Pets & Animals", "whiskerfan", "", "", "/media/a/Cucumber.mpg", "");
             frmCentre _form = StartProgram();
-            Get<DevComponents.DotNetBar.TabControl>(_form, "tabControl1").SelectedTab = Get<DevComponents.DotNetBar.TabItem>(_form, "tiLibrary");
-            Click(_form, "tiLibrary_Click");
+            OpenLibraryTab(_form);
             Get<ListView>(_form, "lvwTracks").Items[0].Selected = true;
 
             Click(_form, "btnPlay_Click");

@@ -38,8 +38,7 @@ namespace uTube_Grab_Manager.Tests
         private void ShowLibrary()
         {
             _form = StartProgram();
-            Get<DevComponents.DotNetBar.TabControl>(_form, "tabControl1").SelectedTab = Get<DevComponents.DotNetBar.TabItem>(_form, "tiLibrary");
-            Click(_form, "tiLibrary_Click");
+            OpenLibraryTab(_form);
         }
 
         private TreeNode Node(params string[] path)

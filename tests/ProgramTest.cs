@@ -69,6 +69,15 @@ namespace uTube_Grab_Manager.Tests
             return _form;
         }
 
+        /// <summary>
+        /// Opens the Library tab as a click on it does.
+        /// </summary>
+        protected static void OpenLibraryTab(frmCentre form)
+        {
+            Get<DevComponents.DotNetBar.TabControl>(form, "tabControl1").SelectedTab = Get<DevComponents.DotNetBar.TabItem>(form, "tiLibrary");
+            Click(form, "tiLibrary_Click");
+        }
+
         protected static T Get<T>(object target, string field)
         {
             return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
