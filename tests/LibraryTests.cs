@@ -167,12 +167,23 @@ namespace uTube_Grab_Manager.Tests
             Assert.Equal(new[] { "Road Trips" }, Children("My PlayLists"));
 
             NewPlayList("Music");
+            // A second click on the selected node starts no label edit once the new one is named.
+            ClickNode("All Video");
+            MouseEventArgs _click = new MouseEventArgs(MouseButtons.Left, 1, Node("All Video").Bounds.X + 5, Node("All Video").Bounds.Y + 3, 0);
+            Call(Library.tvLibrary, "OnMouseDown", _click);
+            Call(Library.tvLibrary, "OnMouseUp", _click);
+            System.Diagnostics.Stopwatch _watch = System.Diagnostics.Stopwatch.StartNew();
+            while (_watch.ElapsedMilliseconds < 1500)
+                Application.DoEvents();
+            Assert.DoesNotContain(Library.tvLibrary.Controls.Cast<Control>(), c => c is TextBox && c.Visible);
+
             Dialogs _dialogs = new Dialogs(DialogResult.OK);
             using (_dialogs)
             {
                 NewPlayList("Road Trips");
             }
             Assert.Equal("PlayList alreay exists!", Assert.Single(_dialogs.Seen));
+            Assert.Equal(new[] { "Road Trips", "Music" }, Children("My PlayLists"));
             Click(Library, "btnRefresh_Click");
             Assert.Equal(new[] { "Road Trips", "Music" }, Children("My PlayLists"));
 

@@ -169,7 +169,7 @@ namespace uTube_Grab_Manager.UserControls
                 else if (!PlayList.Add(e.Label))
                 {
                     MessageBox.Show("PlayList alreay exists!");
-                    tvLibrary.Nodes.Remove(e.Node);
+                    e.Node.Remove();
                 }
                 else
                 {
@@ -186,7 +186,7 @@ namespace uTube_Grab_Manager.UserControls
                 if (!PlayList.Add(e.Label ?? e.Node.Text))
                 {
                     MessageBox.Show("PlayList alreay exists!");
-                    tvLibrary.Nodes.Remove(e.Node);
+                    e.Node.Remove();
                 }
 
             }
@@ -195,6 +195,8 @@ namespace uTube_Grab_Manager.UserControls
                 PlayList.Add(e.Label);
             }
 
+            // Turned off again so label editing can only be started from the New and Rename menus.
+            tvLibrary.LabelEdit = false;
             RetainStateEvent.Invoke();
            
 
