@@ -83,6 +83,7 @@ namespace uTube_Grab_Manager.Tests
             Restart();
             AutoComplete.GetTitles();
             AutoComplete.Add("guitar");
+            Assert.False(AutoComplete.Add("cat"));
 
             Assert.Equal(new[] { "cat", "guitar" }, AutoComplete.GetTitles().Select(t => t._title));
         }

@@ -33,6 +33,10 @@ namespace uTube_Grab_Manager.WorkingClasses
         }
         public static bool Add(string _title)
         {
+            if (isDuplicate(_title))
+            {
+                return false;
+            }
             AutoCompleteInfo _info = new AutoCompleteInfo();
             _info._title = _title;
             _autoCompleteInfo.Add(_info);
