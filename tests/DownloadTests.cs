@@ -56,6 +56,14 @@ namespace uTube_Grab_Manager.Tests
             }
             Assert.Equal("File already exists.  Overwrite?", Assert.Single(_dialogs.Seen));
             Assert.Equal("Download", ButtonText(_again));
+
+            // Yes downloads it again over the file, which stays one track in the library.
+            using (new Dialogs(DialogResult.Yes))
+            {
+                Assert.True((bool)Call(_again, "Grab", ".mpg"));
+            }
+            PumpUntil(() => ButtonText(_again) == "View File");
+            Assert.Single(Tracks.GetTracks());
         }
 
         [Fact]

@@ -75,6 +75,11 @@ namespace uTube_Grab_Manager.WorkingClasses
                 _myTracks = new List<TrackInfo>();
             }
 
+            if (isDuplicate(_title))
+            {
+                return false;
+            }
+
             _myTracks.Add(_info);
 
             SaveObject();
