@@ -173,8 +173,7 @@ namespace uTube_Grab_Manager.Tests
             Call(Library.tvLibrary, "OnMouseDown", _click);
             Call(Library.tvLibrary, "OnMouseUp", _click);
             System.Diagnostics.Stopwatch _watch = System.Diagnostics.Stopwatch.StartNew();
-            while (_watch.ElapsedMilliseconds < 1500)
-                Application.DoEvents();
+            PumpUntil(() => _watch.ElapsedMilliseconds >= 1500);
             Assert.DoesNotContain(Library.tvLibrary.Controls.Cast<Control>(), c => c is TextBox && c.Visible);
 
             Dialogs _dialogs = new Dialogs(DialogResult.OK);
