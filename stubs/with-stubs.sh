@@ -2,7 +2,7 @@
 # Runs a command with the stand-in web server (site/server.py) serving on 127.0.0.1:$STUB_PORT
 # (default 8931) and http_proxy pointing at it, then stops the server and exits with the
 # command's status. Examples:
-#   stubs/with-stubs.sh xvfb-run -a dotnet test tests
+#   stubs/with-stubs.sh xvfb-run -a mono tests/bin/Debug/net48/xunit.console.exe tests/bin/Debug/net48/uTube_Grab_Manager.Tests.dll
 #   cd bin && /path/stubs/with-stubs.sh xvfb-run -a mono uTube_Grab_Manager.exe
 # If something already answers on the port (e.g. a leftover server), it refuses and exits 2
 # rather than reuse a server it did not start. Server log: $STUB_LOG if set, else stderr.
