@@ -67,6 +67,19 @@ namespace uTube_Grab_Manager.Tests
         }
 
         [Fact]
+        public void ATitleWithADotIsConvertedToTheMpgTheLibraryLists()
+        {
+            ucSearchItem _item = FindItem("calibration");
+            Assert.True((bool)Call(_item, "Grab", ".mpg"));
+            PumpUntil(() => ButtonText(_item) == "View File");
+
+            Assert.Equal("Conversion Succeeded", _item.ProgBar.Text);
+            Assert.EndsWith("Colour Bars Calibration Basics Pt. 1.mpg", _item.OutFile);
+            Assert.True(new FileInfo(_item.OutFile).Length > 0);
+            Assert.Equal(_item.OutFile, Assert.Single(Tracks.GetTracks())._location);
+        }
+
+        [Fact]
         public void AFailedMpgConversionIsRetriedAsAvi()
         {
             ucSearchItem _item = FindItem("cucumber");

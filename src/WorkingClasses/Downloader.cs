@@ -132,7 +132,7 @@ namespace uTube_Grab_Manager.WorkingClasses
             convert = true;
             if (convert == true)
             {
-                string finalFIle = DownloadLibrary.GetFolderName() + "\\" + title.Replace(".", "") + ".mpg";
+                string finalFIle = outFile;
                 if (File.Exists(finalFIle))
                 {
                     File.Delete(finalFIle);
