@@ -87,9 +87,15 @@ namespace uTube_Grab_Manager.Tests
             typeof(ucSearchItem).GetField("_inFileName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .SetValue(_item, CopyOfCatalogueVideo(CatCucumber, _folder + "/Cat Meets Cucumber.flv"));
             _item.OutFile = _folder + "/Cat Meets Cucumber.mpg";
+            int _count = 0;
+            _item.DownloadCount += (source, value) => _count += value;
 
             _item.Invoke(_item._delegateThreadFinished, true);
             PumpUntil(() => _item.ProgBar.Text == "Conversion Succeeded");
+
+            // The download's one share of the count is given back once, though the retry
+            // finishes a second time.
+            Assert.Equal(-1, _count);
 
             Assert.EndsWith("Cat Meets Cucumber.avi", Assert.Single(Tracks.GetTracks())._location);
             Assert.True(new FileInfo(_folder + "/Cat Meets Cucumber.avi").Length > 0);

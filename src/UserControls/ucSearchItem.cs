@@ -44,7 +44,8 @@ namespace uTube_Grab_Manager.UserControls
 
         #region events and event handlers
         /// <summary>
-        /// Raised with a null source: +1 when a download starts, -1 when it finishes or is aborted.
+        /// Raised with a null source: +1 when a download or its .avi retry starts, -1 when it
+        /// finishes or is aborted.
         /// </summary>
         public void UpdateDownloadCount(object source, int _val)
         {
@@ -147,6 +148,8 @@ namespace uTube_Grab_Manager.UserControls
                         // The retry reuses the downloaded .flv in _inFileName and only changes the
                         // output name.
                         _outFile = _outFile.Replace(".mpg", ".avi");
+                        // The retry sends its own -1 when it finishes, so it counts as running.
+                        UpdateDownloadCount(null, 1);
                         ConvertMedia _cm = new ConvertMedia();
                         _cm._inFile = _inFileName;
                         _cm._outFile = _outFile;
