@@ -129,7 +129,6 @@ namespace uTube_Grab_Manager.WorkingClasses
                 }
             }
 
-            convert = true;
             if (convert == true)
             {
                 string finalFIle = outFile;
