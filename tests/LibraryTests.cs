@@ -166,7 +166,10 @@ namespace uTube_Grab_Manager.Tests
             Start("Road Trips");
             Assert.Equal(new[] { "Road Trips" }, Children("My PlayLists"));
 
-            NewPlayList("Music");
+            // New Playlist on a selected playlist puts the new one beside it.
+            ClickNode("My PlayLists", "Road Trips");
+            Click(Library, "btnNewPlaylist_Click");
+            EndEdit(Library.tvLibrary.SelectedNode, "Music");
             // A second click on the selected node starts no label edit once the new one is named.
             ClickNode("All Video");
             MouseEventArgs _click = new MouseEventArgs(MouseButtons.Left, 1, Node("All Video").Bounds.X + 5, Node("All Video").Bounds.Y + 3, 0);

@@ -104,7 +104,8 @@ namespace uTube_Grab_Manager.UserControls
             _node.Text = "New Folder";
             _node.ImageIndex = 1;
             // The node must be in the tree before BeginEdit. Image index 1 is the folder image.
-            tvLibrary.SelectedNode.Nodes.Add(_node);
+            // A playlist is a child of "My PlayLists", also when a playlist is selected.
+            tvLibrary.Nodes[1].Nodes.Add(_node);
            tvLibrary.LabelEdit = true;
            tvLibrary.SelectedNode =  _node;
            _node.EnsureVisible();
