@@ -1538,7 +1538,10 @@ namespace uTube_Grab_Manager
 		private void btnExportVideo_Click(object sender, EventArgs e)
 		{
 			// Only the first selected track is used. The cleaned title fills the box, while Tag
-			// keeps the source file path that the export reads.
+			// keeps the source file path that the export reads. The menu offers this with no
+			// track selected too, and then there is nothing to fill.
+			if (lvwTracks.SelectedItems.Count == 0)
+				return;
 			txtSelectedFile.Text = General.RemoveIllegalCharacters(lvwTracks.SelectedItems[0].Text);
 			txtSelectedFile.Tag = ((TrackInfo) lvwTracks.SelectedItems[0].Tag)._location;
 		}

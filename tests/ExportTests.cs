@@ -59,6 +59,8 @@ namespace uTube_Grab_Manager.Tests
         {
             frmCentre _form = StartProgram();
             Control _export = Get<Control>(_form, "btnExportVideo2Drive");
+            Click(_form, "btnExportVideo_Click");
+            Assert.Equal("", Get<TextBoxX>(_form, "txtSelectedFile").Text);
 
             Get<TextBoxX>(_form, "txtSelectedFile").Text = "Cat Meets Cucumber";
             Assert.False(_export.Enabled);
