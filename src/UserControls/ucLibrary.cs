@@ -157,9 +157,10 @@ namespace uTube_Grab_Manager.UserControls
         /// <param name="e">The New text Value</param>
         private void tvLibrary_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
-            // When PlayList.Add returns false the name is taken, so the message is shown and the
-            // node is removed. A rename moves the tracks to the new name and drops the old one;
-            // e.Node.Text still holds the old name here.
+            // When PlayList.Add returns false the name is taken, so the message is shown and a
+            // new node is removed, while a renamed one keeps its old name. A rename moves the
+            // tracks to the new name and drops the old one; e.Node.Text still holds the old name
+            // here.
             if (_mode == "R")
             {
 
@@ -170,7 +171,7 @@ namespace uTube_Grab_Manager.UserControls
                 else if (!PlayList.Add(e.Label))
                 {
                     MessageBox.Show("PlayList alreay exists!");
-                    e.Node.Remove();
+                    e.CancelEdit = true;
                 }
                 else
                 {
