@@ -33,13 +33,14 @@ namespace uTube_Grab_Manager.WorkingClasses
         }
 
         /// <summary>
-        /// Only spaces in the pattern are converted, so "cute cats" becomes vq=cute+cats. _category
+        /// The pattern is escaped and its spaces become '+', so "cute cats" becomes vq=cute+cats
+        /// and "&amp;" reaches the site as %26, not as a new parameter. _category
         /// is appended after "&amp;" as it stands, so it must already be a query fragment.
         /// </summary>
         public static List<TrackInfo> SearchUtube(string _searchPattern , string _orderBy , string _category)
         {
             List<TrackInfo> _tracks = new List<TrackInfo>();
-            string _query = _searchPattern.Replace(" ", "+");
+            string _query = Uri.EscapeDataString(_searchPattern).Replace("%20", "+");
 
          
                 Uri _uri = new Uri("http://gdata.youtube.com/feeds/api/videos?vq=" + _query + "&orderby=" + _orderBy + "&start-index=" + _startIndex.ToString()
