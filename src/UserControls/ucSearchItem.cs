@@ -362,7 +362,7 @@ namespace uTube_Grab_Manager.UserControls
             {
                 string _content = getContent(url);
 
-                if (_content.IndexOf("Error:") < 0)
+                if (!_content.StartsWith("Error: "))
                 {
                     int _beginIndex = 0;
                     int _endIndex = 0;
