@@ -232,6 +232,7 @@ namespace uTube_Grab_Manager.UserControls
             /// </summary>
             void ffmpeg_Exited(object sender, EventArgs e)
             {
+                ((Process)sender).Dispose();
                 _uc.Invoke(_uc._delegateThreadFinished, new object[] { true });
             }
 

@@ -39,6 +39,7 @@ namespace uTube_Grab_Manager.WorkingClasses
         }
         void ffmpeg_Exited(object sender, EventArgs e)
         {
+            ((Process)sender).Dispose();
             m_form.Invoke(m_form._delegateThreadFinished, true);
         }
         public Downloader(ManualResetEvent eventStop, ManualResetEvent eventStopped, uTube_Grab_Manager.UserControls.ucSearchItem form, string _url, string _folder, string _inFileName, bool _convert, string _title, string _outFile)
