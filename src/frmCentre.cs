@@ -1617,8 +1617,11 @@ namespace uTube_Grab_Manager
 				proc.Exited += ffmpeg_ExitedWMV;
 				proc.Start();
 			}
-			catch
+			catch (Exception _exc)
 			{
+				// No Exited event follows a failed start, so the export is reset here.
+				MessageBox.Show(_exc.ToString());
+				ResetExport();
 			}
 		}
 
@@ -1677,8 +1680,10 @@ namespace uTube_Grab_Manager
 				proc.Exited += ffmpeg_ExitedMPA;
 				proc.Start();
 			}
-			catch
+			catch (Exception _exc)
 			{
+				MessageBox.Show(_exc.ToString());
+				ResetExport();
 			}
 		}
 
@@ -1708,8 +1713,10 @@ namespace uTube_Grab_Manager
 				proc.Exited += ffmpeg_ExitedAAC;
 				proc.Start();
 			}
-			catch
+			catch (Exception _exc)
 			{
+				MessageBox.Show(_exc.ToString());
+				ResetExport();
 			}
 		}
 
