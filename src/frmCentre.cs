@@ -2072,8 +2072,10 @@ namespace uTube_Grab_Manager
 			{
 				foreach (ListViewItem _item in _arrPasteItems)
 				{
-					lvwTracks.Items.Add(_item);
 					TrackInfo _info = (TrackInfo) _item.Tag;
+					// A new row, as LoadPlayList adds, because a copied item can still be listed
+					// in this view.
+					General.AddTrack(_info._title, _info._author, _info._mediacategory, _info._seconds, "", "", lvwTracks, _info);
 					PlayListTracks.AddTrack(_info);
 					// The playlist named by the selected tree node is saved after each pasted
 					// track.
