@@ -146,8 +146,7 @@ namespace uTube_Grab_Manager
 			// [iTune Format]", ahead of MP3, MP4, MPG and WMV.
 			cboExportExt.SelectedIndex = 0;
 
-			// Held in fields so the converter Exited handlers, which run off the UI thread, can
-			// pass them to Invoke.
+			// Held in fields so the converter Exited handlers can pass them to Invoke.
 			_delegateUpdateProgressBarText = UpdateProgressBarText;
 			_resetExport = ResetExport;
 
@@ -1615,6 +1614,8 @@ namespace uTube_Grab_Manager
 				proc.StartInfo.FileName = Application.StartupPath + "\\convertor.exe";
 				proc.EnableRaisingEvents = true;
 				proc.Exited += ffmpeg_ExitedWMV;
+				// Exited is then raised on the UI thread, where its handler reads the text boxes.
+				proc.SynchronizingObject = this;
 				proc.Start();
 			}
 			catch (Exception _exc)
@@ -1637,8 +1638,8 @@ namespace uTube_Grab_Manager
 			{
 				Invoke(_delegateUpdateProgressBarText, "Conversion Completed");
 			}
-			// Process.Exited is raised on a thread-pool thread, not the UI thread. So both the
-			// label update and the button reset go through Invoke.
+			// The SynchronizingObject set above raises Exited on the UI thread, so Invoke runs
+			// the label update and the button reset there directly.
 			Invoke(_resetExport);
 		}
 
@@ -1651,6 +1652,7 @@ namespace uTube_Grab_Manager
 			proc.StartInfo.FileName = Application.StartupPath + "\\convertor.exe";
 			proc.EnableRaisingEvents = true;
 			proc.Exited += ffmpeg_ExitedMP4;
+			proc.SynchronizingObject = this;
 			proc.Start();
 		}
 
@@ -1678,6 +1680,7 @@ namespace uTube_Grab_Manager
 				proc.StartInfo.FileName = Application.StartupPath + "\\convertor.exe";
 				proc.EnableRaisingEvents = true;
 				proc.Exited += ffmpeg_ExitedMPA;
+				proc.SynchronizingObject = this;
 				proc.Start();
 			}
 			catch (Exception _exc)
@@ -1711,6 +1714,7 @@ namespace uTube_Grab_Manager
 				proc.StartInfo.FileName = Application.StartupPath + "\\convertor.exe";
 				proc.EnableRaisingEvents = true;
 				proc.Exited += ffmpeg_ExitedAAC;
+				proc.SynchronizingObject = this;
 				proc.Start();
 			}
 			catch (Exception _exc)
