@@ -1618,11 +1618,11 @@ namespace uTube_Grab_Manager
 				proc.SynchronizingObject = this;
 				proc.Start();
 			}
-			catch (Exception _exc)
+			catch
 			{
-				// No Exited event follows a failed start, so the export is reset here.
-				MessageBox.Show(_exc.ToString());
-				ResetExport();
+				// No Exited event follows a failed start. The export click's catch reports it
+				// and resets the export, as it does for ConvertToMP4.
+				throw;
 			}
 		}
 
@@ -1683,10 +1683,9 @@ namespace uTube_Grab_Manager
 				proc.SynchronizingObject = this;
 				proc.Start();
 			}
-			catch (Exception _exc)
+			catch
 			{
-				MessageBox.Show(_exc.ToString());
-				ResetExport();
+				throw;
 			}
 		}
 
@@ -1717,10 +1716,9 @@ namespace uTube_Grab_Manager
 				proc.SynchronizingObject = this;
 				proc.Start();
 			}
-			catch (Exception _exc)
+			catch
 			{
-				MessageBox.Show(_exc.ToString());
-				ResetExport();
+				throw;
 			}
 		}
 
