@@ -57,8 +57,8 @@ namespace uTube_Grab_Manager
 		private LabelX lblOrderBy;
 		private LabelX lblCategories;
 		private LabelX lblSearch;
-		private Panel pSeacrhBoxLabel;
-		private ButtonX btnSeacrhBoxCaption;
+		private Panel pSearchBoxLabel;
+		private ButtonX btnSearchBoxCaption;
 		private ButtonX btnSearchuTube;
 		private ListViewEx lvwCategories;
 		private ToolStrip toolStrip1;
@@ -241,8 +241,8 @@ namespace uTube_Grab_Manager
 			this.lblOrderBy = new LabelX();
 			this.lblCategories = new LabelX();
 			this.lblSearch = new LabelX();
-			this.pSeacrhBoxLabel = new Panel();
-			this.btnSeacrhBoxCaption = new ButtonX();
+			this.pSearchBoxLabel = new Panel();
+			this.btnSearchBoxCaption = new ButtonX();
 			this.tiSearch = new TabItem(this.components);
 			this.tabControlPanel1 = new TabControlPanel();
 			this.pExport = new Panel();
@@ -300,7 +300,7 @@ namespace uTube_Grab_Manager
 			this.pResults.SuspendLayout();
 			this.toolStrip1.SuspendLayout();
 			this.pSearchPanel.SuspendLayout();
-			this.pSeacrhBoxLabel.SuspendLayout();
+			this.pSearchBoxLabel.SuspendLayout();
 			this.tabControlPanel1.SuspendLayout();
 			this.pExport.SuspendLayout();
 			this.pTracks.SuspendLayout();
@@ -577,7 +577,7 @@ namespace uTube_Grab_Manager
 			this.pSearchPanel.Controls.Add(this.lblOrderBy);
 			this.pSearchPanel.Controls.Add(this.lblCategories);
 			this.pSearchPanel.Controls.Add(this.lblSearch);
-			this.pSearchPanel.Controls.Add(this.pSeacrhBoxLabel);
+			this.pSearchPanel.Controls.Add(this.pSearchBoxLabel);
 			this.pSearchPanel.Dock = DockStyle.Left;
 			this.pSearchPanel.Location = new Point(1, 1);
 			this.pSearchPanel.Name = "pSearchPanel";
@@ -697,25 +697,25 @@ namespace uTube_Grab_Manager
 			this.lblSearch.TabIndex = 1;
 			this.lblSearch.Text = "Enter Search:";
 			// 
-			// pSeacrhBoxLabel
+			// pSearchBoxLabel
 			// 
-			this.pSeacrhBoxLabel.Controls.Add(this.btnSeacrhBoxCaption);
-			this.pSeacrhBoxLabel.Dock = DockStyle.Top;
-			this.pSeacrhBoxLabel.Location = new Point(0, 0);
-			this.pSeacrhBoxLabel.Name = "pSeacrhBoxLabel";
-			this.pSeacrhBoxLabel.Size = new Size(280, 16);
-			this.pSeacrhBoxLabel.TabIndex = 0;
+			this.pSearchBoxLabel.Controls.Add(this.btnSearchBoxCaption);
+			this.pSearchBoxLabel.Dock = DockStyle.Top;
+			this.pSearchBoxLabel.Location = new Point(0, 0);
+			this.pSearchBoxLabel.Name = "pSearchBoxLabel";
+			this.pSearchBoxLabel.Size = new Size(280, 16);
+			this.pSearchBoxLabel.TabIndex = 0;
 			// 
-			// btnSeacrhBoxCaption
+			// btnSearchBoxCaption
 			// 
-			this.btnSeacrhBoxCaption.AccessibleRole = AccessibleRole.PushButton;
-			this.btnSeacrhBoxCaption.ColorTable = eButtonColor.OrangeWithBackground;
-			this.btnSeacrhBoxCaption.Dock = DockStyle.Fill;
-			this.btnSeacrhBoxCaption.Location = new Point(0, 0);
-			this.btnSeacrhBoxCaption.Name = "btnSeacrhBoxCaption";
-			this.btnSeacrhBoxCaption.Size = new Size(280, 16);
-			this.btnSeacrhBoxCaption.TabIndex = 0;
-			this.btnSeacrhBoxCaption.Text = "Search Panel";
+			this.btnSearchBoxCaption.AccessibleRole = AccessibleRole.PushButton;
+			this.btnSearchBoxCaption.ColorTable = eButtonColor.OrangeWithBackground;
+			this.btnSearchBoxCaption.Dock = DockStyle.Fill;
+			this.btnSearchBoxCaption.Location = new Point(0, 0);
+			this.btnSearchBoxCaption.Name = "btnSearchBoxCaption";
+			this.btnSearchBoxCaption.Size = new Size(280, 16);
+			this.btnSearchBoxCaption.TabIndex = 0;
+			this.btnSearchBoxCaption.Text = "Search Panel";
 			// 
 			// tiSearch
 			// 
@@ -1201,7 +1201,7 @@ namespace uTube_Grab_Manager
 			this.toolStrip1.ResumeLayout(false);
 			this.toolStrip1.PerformLayout();
 			this.pSearchPanel.ResumeLayout(false);
-			this.pSeacrhBoxLabel.ResumeLayout(false);
+			this.pSearchBoxLabel.ResumeLayout(false);
 			this.tabControlPanel1.ResumeLayout(false);
 			this.pExport.ResumeLayout(false);
 			this.pTracks.ResumeLayout(false);
