@@ -58,7 +58,7 @@ namespace uTube_Grab_Manager.UserControls
             this.btnDownload.Size = new System.Drawing.Size(75, 23);
             this.btnDownload.TabIndex = 20;
             this.btnDownload.Text = "Download";
-            this.btnDownload.Click += new System.EventHandler(this.btnDownload_Click_1);
+            this.btnDownload.Click += new System.EventHandler(this.btnDownload_Click);
             // 
             // lblCategory
             // 

@@ -613,7 +613,7 @@ namespace uTube_Grab_Manager.UserControls
         }
 
 
-        private void btnDownload_Click_1(object sender, EventArgs e)
+        private void btnDownload_Click(object sender, EventArgs e)
         {
             if (!uTube_Grab_Manager.WorkingClasses.General.ValidateLicense()) return;
 
