@@ -2011,14 +2011,14 @@ namespace uTube_Grab_Manager
 					lvwTracks.Items.Remove(lvwTracks.SelectedItems[0]);
 
 					// Delete from Playlists
-					List<PlayListInfo> _info1 = PlayList.GetPlayLists();
-					if (_info1 != null)
+					List<PlayListInfo> _playLists = PlayList.GetPlayLists();
+					if (_playLists != null)
 					{
-						foreach (PlayListInfo info1 in _info1)
+						foreach (PlayListInfo _playList in _playLists)
 						{
 							// Delete works on the loaded playlist, so each one is loaded first.
-							PlayListTracks.InitPlayListTracks(info1._title);
-							PlayListTracks.Delete(_info._title, info1._title);
+							PlayListTracks.InitPlayListTracks(_playList._title);
+							PlayListTracks.Delete(_info._title, _playList._title);
 						}
 					}
 

@@ -54,15 +54,15 @@ namespace uTube_Grab_Manager.UserControls
                 Library.DetermineTitles(tvLibrary.Nodes[0].Nodes[2]);
 
                 //Load the playlists
-                List<PlayListInfo> _p = PlayList.GetPlayLists();
-                if (_p != null)
+                List<PlayListInfo> _playLists = PlayList.GetPlayLists();
+                if (_playLists != null)
                 {
-                    foreach (PlayListInfo _pl in _p)
+                    foreach (PlayListInfo _playList in _playLists)
                     {
                         // Each playlist becomes a direct child of "My PlayLists".
                         // btnCmFolders_PopupShowing relies on that parent to enable rename and
                         // delete.
-                        tvLibrary.Nodes[1].Nodes.Add(_pl._title);
+                        tvLibrary.Nodes[1].Nodes.Add(_playList._title);
                     }
                 }
             }

@@ -20,16 +20,16 @@ namespace uTube_Grab_Manager.WorkingClasses
         }
         static bool isDuplicate(string _title)
         {
-            bool f = false;
+            bool _isDuplicate = false;
             foreach (AutoCompleteInfo _info in _autoCompleteInfo)
             {
                 if (_info._title == _title)
                 {
-                    f = true;
+                    _isDuplicate = true;
                     break;
                 }
             }
-            return f;
+            return _isDuplicate;
         }
         public static bool Add(string _title)
         {

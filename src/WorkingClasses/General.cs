@@ -160,9 +160,9 @@ namespace uTube_Grab_Manager.WorkingClasses
             MessageBox.Show(_ex.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        public static void ErrorHandler(string _ex)
+        public static void ErrorHandler(string _message)
         {
-            MessageBox.Show(_ex,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+            MessageBox.Show(_message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
         }
 
         

@@ -101,8 +101,8 @@ namespace uTube_Grab_Manager.WorkingClasses
             PlayListTracksToSerialize _pl = new PlayListTracksToSerialize();
             // The whole in-memory list is written and replaces the file's previous contents.
             _pl.PlayListTracks = _tracks;
-            Serializer.Serializer _p = new Serializer.Serializer();
-            _p.SerializeObject(Application.StartupPath + "\\PlayLists\\" + _playListName + ".8pl", _pl);
+            Serializer.Serializer _serializer = new Serializer.Serializer();
+            _serializer.SerializeObject(Application.StartupPath + "\\PlayLists\\" + _playListName + ".8pl", _pl);
         }
 
         /// <summary>

@@ -57,7 +57,7 @@ namespace uTube_Grab_Manager.WorkingClasses
         /// </summary>
         static bool isDuplicate(string _title)
         {
-            bool _flag = false;
+            bool _isDuplicate = false;
             
             if (_myPlayLists != null)
             {
@@ -65,13 +65,13 @@ namespace uTube_Grab_Manager.WorkingClasses
                 {
                     if (_info._title == _title)
                     {
-                        _flag = true;
+                        _isDuplicate = true;
                         break;
                     }
                 }
             }
 
-            return _flag;
+            return _isDuplicate;
         }
         
         public static bool Add(string _title)

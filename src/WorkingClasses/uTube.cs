@@ -74,7 +74,7 @@ namespace uTube_Grab_Manager.WorkingClasses
                             if(nod.Name =="entry")
                             {
                                 // Ensures only the first media:thumbnail of an entry is kept.
-                                bool _rIsSet = false;
+                                bool _thumbnailIsSet = false;
                                 TrackInfo _info = new TrackInfo();
 
                                 foreach (XmlNode nod2 in nod.ChildNodes)
@@ -118,10 +118,10 @@ namespace uTube_Grab_Manager.WorkingClasses
                                                         _info._content = x.InnerText;
                                                         break;
                                                     case "media:thumbnail":
-                                                        if (!_rIsSet)
+                                                        if (!_thumbnailIsSet)
                                                         {
                                                             _info._thumbnail = x.Attributes["url"].InnerText;
-                                                            _rIsSet = true;
+                                                            _thumbnailIsSet = true;
                                                         }
                                                         break;
                                         
