@@ -1404,15 +1404,14 @@ namespace uTube_Grab_Manager
 
 		private void ReloadAutoComplete()
 		{
-			AutoCompleteInfoToSerialize _info = new AutoCompleteInfoToSerialize();
 			AutoCompleteStringCollection col = new AutoCompleteStringCollection();
 			List<AutoCompleteInfo> _titles = AutoComplete.GetTitles();
 			if (_titles == null)
 				return;
 
-			foreach (AutoCompleteInfo _info1 in _titles)
+			foreach (AutoCompleteInfo _info in _titles)
 			{
-				col.Add(_info1._title);
+				col.Add(_info._title);
 			}
 			txtSearch.AutoCompleteCustomSource = col;
 		}

@@ -222,8 +222,6 @@ namespace uTube_Grab_Manager.UserControls
 
             private void ffmpeg_ErrorDataReceived(object sender, DataReceivedEventArgs e)
             {
-                string Line = e.ToString();
-
             }
 
 
@@ -344,7 +342,7 @@ namespace uTube_Grab_Manager.UserControls
             }
             catch (Exception _e)
             {
-                content = "Error: " + _e.Message.ToString();
+                content = "Error: " + _e.Message;
             }
 
             return content;
@@ -374,8 +372,8 @@ namespace uTube_Grab_Manager.UserControls
                     _beginIndex = _content.IndexOf(_startParseTag, StringComparison.CurrentCultureIgnoreCase);
                     _endIndex = _content.IndexOf(_endParseTag, _beginIndex, StringComparison.CurrentCultureIgnoreCase);
 
-                    string _parsed = "", _new = "";
-                    int _lenStart = (_startParseTag.Length);
+                    string _parsed = "";
+                    int _lenStart = _startParseTag.Length;
 
                     // Keeps the text between "/watch_fullscreen?" and the next ";".
                     _parsed = _content.Substring(_beginIndex + _lenStart, _endIndex - (_beginIndex + _lenStart));
@@ -409,9 +407,7 @@ namespace uTube_Grab_Manager.UserControls
                     divTitle = divTitle.Replace(@">", " ");
                     divTitle = divTitle.Replace(@"|", " ");
 
-                    _new = "http://youtube.com/get_video?" + vid + _l + _t;
-
-                    url = _new;
+                    url = "http://youtube.com/get_video?" + vid + _l + _t;
                 }
             }
 

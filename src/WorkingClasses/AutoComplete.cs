@@ -8,8 +8,7 @@ namespace uTube_Grab_Manager.WorkingClasses
         public static List<AutoCompleteInfo> _autoCompleteInfo = new System.Collections.Generic.List<AutoCompleteInfo>();
         public static List<AutoCompleteInfo> GetTitles()
         {
-            AutoCompleteInfoToSerialize o = new AutoCompleteInfoToSerialize();
-            o = Serializer.Serializer.DeSerializeAutoCompleteInfoObject("AutoCompleteInfo.txt");
+            AutoCompleteInfoToSerialize o = Serializer.Serializer.DeSerializeAutoCompleteInfoObject("AutoCompleteInfo.txt");
             if (o != null)
             {
                 // Add and SaveObject write this list, so it starts from the saved history.

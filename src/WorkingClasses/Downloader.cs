@@ -34,8 +34,6 @@ namespace uTube_Grab_Manager.WorkingClasses
         }
         void ffmpeg_ErrorDataReceived(object sender, DataReceivedEventArgs e)
         {
-            string _output;
-            _output = e.ToString();
         }
         void ffmpeg_Exited(object sender, EventArgs e)
         {
@@ -132,10 +130,9 @@ namespace uTube_Grab_Manager.WorkingClasses
 
             if (convert == true)
             {
-                string finalFIle = outFile;
-                if (File.Exists(finalFIle))
+                if (File.Exists(outFile))
                 {
-                    File.Delete(finalFIle);
+                    File.Delete(outFile);
                 }
                 try
                 {
@@ -144,7 +141,7 @@ namespace uTube_Grab_Manager.WorkingClasses
                 catch
                 {
                 }
-                ConvertToMPEG(inFileName, finalFIle);
+                ConvertToMPEG(inFileName, outFile);
             }
             else
             {

@@ -63,9 +63,8 @@ namespace uTube_Grab_Manager.WorkingClasses
         /// <returns>Returns the tracks for a particular playlist</returns>
         public static List<TrackInfo> GetPlayListTracks(string _playListName)
         {
-            PlayListTracksToSerialize _pl = new PlayListTracksToSerialize();
             // The path is built from the name, so "Music" gives StartupPath\PlayLists\Music.8pl.
-            _pl = Serializer.Serializer.DeSerializePlayListTracksObject(Application.StartupPath + "\\PlayLists\\" + _playListName + ".8pl");
+            PlayListTracksToSerialize _pl = Serializer.Serializer.DeSerializePlayListTracksObject(Application.StartupPath + "\\PlayLists\\" + _playListName + ".8pl");
             if (_pl == null) {return null;}
             return _pl.PlayListTracks;
         }

@@ -11,9 +11,7 @@ namespace uTube_Grab_Manager.WorkingClasses
         
         public static List<PlayListInfo> GetPlayLists()
         {
-            PlayListToSerialize _playListObject = new PlayListToSerialize();
-            // The empty object built above is replaced by whatever the deserializer returns.
-            _playListObject = Serializer.Serializer.DeSerializePlayListObject("PlayListIndex.txt");
+            PlayListToSerialize _playListObject = Serializer.Serializer.DeSerializePlayListObject("PlayListIndex.txt");
 
             if (_playListObject != null)
             {
@@ -78,9 +76,7 @@ namespace uTube_Grab_Manager.WorkingClasses
         {
             #region "Duplicate Check"
 
-            bool _flag = isDuplicate(_title);
-
-            if (_flag)
+            if (isDuplicate(_title))
             {
                 return false;
             } 

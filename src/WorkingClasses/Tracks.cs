@@ -23,8 +23,7 @@ namespace uTube_Grab_Manager.WorkingClasses
         public static List<TrackInfo> GetTracks()
         {
 
-            TrackToSerialize myObject = new TrackToSerialize();
-            myObject = Serializer.Serializer.DeSerializeTrackObject("LibraryIndex.txt");
+            TrackToSerialize myObject = Serializer.Serializer.DeSerializeTrackObject("LibraryIndex.txt");
 
             if (myObject != null)
             {
