@@ -1602,27 +1602,18 @@ namespace uTube_Grab_Manager
 
 		private void ConvertToWMV(string _titleIn, string _titleOut)
 		{
-			try
-			{
-				Process proc = new Process();
-				// Quotes are stripped from both paths so each stays a single quoted argument, even
-				// when it contains spaces.
-				proc.StartInfo.Arguments = " -i \"" + StripQuotes(_titleIn) + "\" \"" + StripQuotes(_titleOut) + "\"";
-				proc.StartInfo.CreateNoWindow = true;
-				proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-				proc.StartInfo.FileName = Application.StartupPath + "\\convertor.exe";
-				proc.EnableRaisingEvents = true;
-				proc.Exited += ffmpeg_ExitedWMV;
-				// Exited is then raised on the UI thread, where its handler reads the text boxes.
-				proc.SynchronizingObject = this;
-				proc.Start();
-			}
-			catch
-			{
-				// No Exited event follows a failed start. The export click's catch reports it
-				// and resets the export, as it does for ConvertToMP4.
-				throw;
-			}
+			Process proc = new Process();
+			// Quotes are stripped from both paths so each stays a single quoted argument, even
+			// when it contains spaces.
+			proc.StartInfo.Arguments = " -i \"" + StripQuotes(_titleIn) + "\" \"" + StripQuotes(_titleOut) + "\"";
+			proc.StartInfo.CreateNoWindow = true;
+			proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+			proc.StartInfo.FileName = Application.StartupPath + "\\convertor.exe";
+			proc.EnableRaisingEvents = true;
+			proc.Exited += ffmpeg_ExitedWMV;
+			// Exited is then raised on the UI thread, where its handler reads the text boxes.
+			proc.SynchronizingObject = this;
+			proc.Start();
 		}
 
 		private void ffmpeg_ExitedWMV(object sender, EventArgs e)
@@ -1670,22 +1661,15 @@ namespace uTube_Grab_Manager
 
 		private void ConvertToMPA(string _titleIn, string _titleOut)
 		{
-			try
-			{
-				Process proc = new Process();
-				proc.StartInfo.Arguments = " -i \"" + StripQuotes(_titleIn) + "\" \"" + StripQuotes(_titleOut) + "\"";
-				proc.StartInfo.CreateNoWindow = true;
-				proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-				proc.StartInfo.FileName = Application.StartupPath + "\\convertor.exe";
-				proc.EnableRaisingEvents = true;
-				proc.Exited += ffmpeg_ExitedMPA;
-				proc.SynchronizingObject = this;
-				proc.Start();
-			}
-			catch
-			{
-				throw;
-			}
+			Process proc = new Process();
+			proc.StartInfo.Arguments = " -i \"" + StripQuotes(_titleIn) + "\" \"" + StripQuotes(_titleOut) + "\"";
+			proc.StartInfo.CreateNoWindow = true;
+			proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+			proc.StartInfo.FileName = Application.StartupPath + "\\convertor.exe";
+			proc.EnableRaisingEvents = true;
+			proc.Exited += ffmpeg_ExitedMPA;
+			proc.SynchronizingObject = this;
+			proc.Start();
 		}
 
 		private void ffmpeg_ExitedMPA(object sender, EventArgs e)
@@ -1703,22 +1687,15 @@ namespace uTube_Grab_Manager
 
 		private void ConvertToAAC(string _titleIn, string _titleOut)
 		{
-			try
-			{
-				Process proc = new Process();
-				proc.StartInfo.Arguments = " -i \""+ StripQuotes(_titleIn) + "\" \"" + StripQuotes(_titleOut) + "\"";
-				proc.StartInfo.CreateNoWindow = true;
-				proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-				proc.StartInfo.FileName = Application.StartupPath + "\\convertor.exe";
-				proc.EnableRaisingEvents = true;
-				proc.Exited += ffmpeg_ExitedAAC;
-				proc.SynchronizingObject = this;
-				proc.Start();
-			}
-			catch
-			{
-				throw;
-			}
+			Process proc = new Process();
+			proc.StartInfo.Arguments = " -i \""+ StripQuotes(_titleIn) + "\" \"" + StripQuotes(_titleOut) + "\"";
+			proc.StartInfo.CreateNoWindow = true;
+			proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+			proc.StartInfo.FileName = Application.StartupPath + "\\convertor.exe";
+			proc.EnableRaisingEvents = true;
+			proc.Exited += ffmpeg_ExitedAAC;
+			proc.SynchronizingObject = this;
+			proc.Start();
 		}
 
 		private void ffmpeg_ExitedAAC(object sender, EventArgs e)
